@@ -419,7 +419,7 @@ namespace Driver
                 for (int i = 0; i < iCount; i++)
                 {
                     iCardType = clcApi.getBatchCardType((ushort)i);
-                    long lBatctTotal = clcApi.getBatchTotal((ushort)i);
+                    long lBatctTotal = clcApi.getBatchTotal((ushort)iCardType);
                     // Totals are returned as whole cents and divided by 100 for display, for
                     // example 12345 is shown as 123.45.
                     float fbatctTotal = (lBatctTotal / 100f);
@@ -434,7 +434,7 @@ namespace Driver
                 for (int i = 0; i < iCount; i++)
                 {
                     iCardType = clcApi.getBatchCardType((ushort)i);
-                    long lBatctTotal = clcApi.getPreviousBatchTotal((ushort)i);
+                    long lBatctTotal = clcApi.getPreviousBatchTotal((ushort)iCardType);
                     float fbatctTotal = (lBatctTotal / 100f);
                     System.Console.WriteLine("{0} : Batch Total {1:F2}",
                         iCardType, fbatctTotal);

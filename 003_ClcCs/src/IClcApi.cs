@@ -3,7 +3,6 @@ using System.Runtime.InteropServices;
 using System.Management;
 using System.Configuration.Assemblies;
 using System.Windows.Forms;
-using SCAPI;
 using System.Net.NetworkInformation;
 
 
