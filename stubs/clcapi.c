@@ -526,7 +526,7 @@ static int closeBatch(Session *s, int ct, int selectedOnly)
         }
     for (i = 0; i < NCT; i++)
         if (closing[i])
-            seti(s, "BatchNum", ++db.bnum[i]);
+            db.bnum[i]++;
     succeed(s);
     save();
     return 1;
@@ -701,6 +701,8 @@ static int lastOk;
 #define IS(name) (!strcmp(fn, name))
 #define RESULT(...) snprintf(res, sizeof res, __VA_ARGS__)
 #define RBOOL(v) RESULT("%s", (lastOk = (v)) ? "True" : "False")
+/* a transaction answers its result code, and a dialog whether it went through */
+#define TRANS(type) do { int code = transact(s, type); if (!strncmp(fn, "clcUI", 5)) RBOOL(!code); else RESULT("%d", code); } while (0)
 
 /* the plain getters that give a number or a flag: unset, they answer 0 or False */
 static const char *numbers = " AccountType Amount AuthDate AuthTime BalanceAmount CVCNum CardType CustomerLifetimePoints"
@@ -779,7 +781,6 @@ static const char *call(int h, const char *fn, const char *a, const char *b, con
     {
         load();
         if (ia >= 0 && ia < NCT) db.bnum[ia] = ib;
-        seti(s, "BatchNum", ib);
         save();
     }
     else if (IS("clcGetTotalAmount"))
@@ -861,17 +862,17 @@ static const char *call(int h, const char *fn, const char *a, const char *b, con
             if (!strcmp(params[i][0], a)) RESULT("%s", params[i][1]);
     }
     /* transactions */
-    else if (IS("clcAuth") || IS("clcUIAuth")) RESULT("%d", transact(s, TT_AUTH));
-    else if (IS("clcSale") || IS("clcUISale")) RESULT("%d", transact(s, TT_SALE));
-    else if (IS("clcForce")) RESULT("%d", transact(s, TT_FORCE));
-    else if (IS("clcCredit") || IS("clcUICredit")) RESULT("%d", transact(s, TT_CREDIT));
-    else if (IS("clcInquire") || IS("clcUIInquire")) RESULT("%d", transact(s, TT_INQUIRE));
-    else if (IS("clcActivate") || IS("clcUIActivate")) RESULT("%d", transact(s, TT_ACTIVATE));
-    else if (IS("clcDeactivate") || IS("clcUIDeactivate")) RESULT("%d", transact(s, TT_DEACTIVATE));
-    else if (IS("clcAdjustBalance") || IS("clcUIAdjustBalance")) RESULT("%d", transact(s, TT_ADJUST));
-    else if (IS("clcRedeem")) RESULT("%d", transact(s, TT_REDEEM));
-    else if (IS("clcRedemption")) RESULT("%d", transact(s, TT_REDEMPTION));
-    else if (IS("clcIssuance")) RESULT("%d", transact(s, TT_ISSUANCE));
+    else if (IS("clcAuth") || IS("clcUIAuth")) TRANS(TT_AUTH);
+    else if (IS("clcSale") || IS("clcUISale")) TRANS(TT_SALE);
+    else if (IS("clcForce")) TRANS(TT_FORCE);
+    else if (IS("clcCredit") || IS("clcUICredit")) TRANS(TT_CREDIT);
+    else if (IS("clcInquire") || IS("clcUIInquire")) TRANS(TT_INQUIRE);
+    else if (IS("clcActivate") || IS("clcUIActivate")) TRANS(TT_ACTIVATE);
+    else if (IS("clcDeactivate") || IS("clcUIDeactivate")) TRANS(TT_DEACTIVATE);
+    else if (IS("clcAdjustBalance") || IS("clcUIAdjustBalance")) TRANS(TT_ADJUST);
+    else if (IS("clcRedeem")) TRANS(TT_REDEEM);
+    else if (IS("clcRedemption")) TRANS(TT_REDEMPTION);
+    else if (IS("clcIssuance")) TRANS(TT_ISSUANCE);
     else if (IS("clcPreAuth")) RBOOL(transact(s, TT_PREAUTH) == 0);
     else if (IS("clcInquireAccountActivity") || IS("clcUIAccountActivity")) RBOOL(transact(s, TT_ACCOUNT_ACTIVITY) == 0);
     else if (IS("clcInquireMerchantActivity")) RBOOL(transact(s, TT_MERCHANT_ACTIVITY) == 0);
@@ -984,7 +985,7 @@ static const char *call(int h, const char *fn, const char *a, const char *b, con
     {
         int ct = IS("clcGetBatchNum") ? (int)geti(s, "CardType") : ia;
         load();
-        RESULT("%d", ct > 0 && ct < NCT ? db.bnum[ct] : (int)geti(s, "BatchNum"));
+        RESULT("%d", ct >= 0 && ct < NCT ? db.bnum[ct] : 0);
     }
     /* session values */
     else if (!strncmp(fn, "clcSesSet", 9))
