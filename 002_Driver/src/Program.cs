@@ -371,7 +371,7 @@ namespace Driver
                     {
 
                         System.Console.WriteLine("Account Number:" + clcApi.getAccountNum());
-                        System.Console.WriteLine("Invoice Number:" + clcApi.getInstanceId());
+                        System.Console.WriteLine("Invoice Number:" + clcApi.getInvoiceId());
                         System.Console.WriteLine("ExpDate: " + clcApi.getExpDate());
                         System.Console.WriteLine("Operator Number: " + clcApi.getOperatorId());
                         System.Console.WriteLine("Amount: " + clcApi.getAmount());

@@ -114,6 +114,15 @@ namespace DriverTests
             Assert.Contains("You have entered a wrong type!!", f.Run("tl", "3\n" + id + "\n"));
             Assert.Contains("Can not find transaction!", f.Run("tl", "2\n" + id + "\n"));
             Assert.Contains("Can not find transaction!", f.Run("tl", "1\n999999\n"));
+            uint invoiced = f.WithApi(api =>
+            {
+                api.setInvoiceId(77);
+                api.setAccountNum("4111111111111111");
+                api.setAmount(100);
+                Assert.Equal(0u, api.sale());
+                return api.getTransId();
+            });
+            Assert.Equal("77", DriverFolder.Value(f.Run("tl", "1\n" + invoiced + "\n"), "Invoice Number:"));
         }
 
         [Fact]
