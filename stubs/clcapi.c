@@ -511,19 +511,23 @@ static int closeBatch(Session *s, int ct, int selectedOnly)
 {
     int closing[NCT] = { 0 }, i, n = 0;
     load();
-    for (i = 0; i < db.nt; i++)
-        if (!db.t[i].batch && (ct < 0 || db.t[i].ctype == ct) && (!selectedOnly || db.t[i].selected))
-            closing[db.t[i].ctype] = 1;
-    for (i = 0; i < db.nt; i++)
-        if (!(db.t[i].batch && closing[db.t[i].ctype]))
-            db.t[n++] = db.t[i];
-    db.nt = n;
+    /* the closing ones are marked 2, then take the place of the previous batch of their card types */
     for (i = 0; i < db.nt; i++)
         if (!db.t[i].batch && (ct < 0 || db.t[i].ctype == ct) && (!selectedOnly || db.t[i].selected))
         {
-            db.t[i].batch = 1;
+            closing[db.t[i].ctype] = 1;
+            db.t[i].batch = 2;
             db.t[i].selected = 0;
         }
+    for (i = 0; i < db.nt; i++)
+        if (db.t[i].batch != 1 || !closing[db.t[i].ctype])
+        {
+            db.t[n] = db.t[i];
+            if (db.t[n].batch == 2)
+                db.t[n].batch = 1;
+            n++;
+        }
+    db.nt = n;
     for (i = 0; i < NCT; i++)
         if (closing[i])
             db.bnum[i]++;
