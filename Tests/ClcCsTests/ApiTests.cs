@@ -1,8 +1,6 @@
 using System;
 using System.Diagnostics;
 using System.IO;
-using System.Net.Sockets;
-using System.Threading;
 using ClcCs;
 using Xunit;
 
@@ -501,8 +499,7 @@ namespace ClcCsTests
             psi.WorkingDirectory = dir;
             psi.UseShellExecute = false;
             bridge = Process.Start(psi);
-            for (int i = 0; i < 100 && !Listening(); i++)
-                Thread.Sleep(50);
+            TestShared.BridgePort.WaitUntilListening();
             Environment.CurrentDirectory = dir;
 
             IClcApi api = new ClcApi("CLI0001", "SVR0001", false);
@@ -520,22 +517,6 @@ namespace ClcCsTests
             Assert.False(api.voidTransaction(id + 1));
             Assert.Equal("Transaction not found", api.getErrText());
             Assert.Contains("|" + id + "|", File.ReadAllText(Path.Combine(dir, "clcapi.dat")));
-        }
-
-        private static bool Listening()
-        {
-            try
-            {
-                using (TcpClient probe = new TcpClient())
-                {
-                    probe.Connect("127.0.0.1", 911);
-                    return true;
-                }
-            }
-            catch (SocketException)
-            {
-                return false;
-            }
         }
     }
 }

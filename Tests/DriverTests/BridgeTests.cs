@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Net.Sockets;
-using System.Threading;
 using Xunit;
 
 namespace DriverTests
@@ -39,8 +37,7 @@ namespace DriverTests
             File.WriteAllText(Path.Combine(f.Dir, "ClcCs.ini"), "[SetUp]\r\nIs64BitPlatform=YES\r\n");
             string first = f.Run("is", "", null, DriverFolder.OutputDir);
             Assert.Contains("ClcApi: Is64BitPlatform=True", first);
-            for (int i = 0; i < 100 && !Listening(); i++)
-                Thread.Sleep(50);
+            TestShared.BridgePort.WaitUntilListening();
 
             string auth = Run("cm");
             string id = DriverFolder.Value(auth, "ID:");
@@ -61,22 +58,6 @@ namespace DriverTests
             Assert.Contains("Input string was not in a correct format.", Run("ra"));
             // the native path was not taken: its journal would be in the working folder
             Assert.False(File.Exists(Path.Combine(f.Dir, "clcapi.dat")));
-        }
-
-        private static bool Listening()
-        {
-            try
-            {
-                using (TcpClient probe = new TcpClient())
-                {
-                    probe.Connect("127.0.0.1", 911);
-                    return true;
-                }
-            }
-            catch (SocketException)
-            {
-                return false;
-            }
         }
     }
 
