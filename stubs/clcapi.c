@@ -1372,9 +1372,9 @@ EXPORT int clcGetJournalInfo(int h)
 {
     return isTrue(call(h, "clcGetJournalInfo", NULL, NULL, NULL));
 }
-EXPORT void clcGetLastBatchNumByCardType(int h, unsigned short cardType, const char *batchID)
+EXPORT void clcGetLastBatchNumByCardType(int h, unsigned short cardType, char *batchID)
 {
-    call(h, "clcGetLastBatchNumByCardType", U(cardType), batchID, NULL);
+    out(call(h, "clcGetLastBatchNumByCardType", U(cardType), batchID, NULL), batchID);
 }
 EXPORT char *clcGetLogDir(int h)
 {

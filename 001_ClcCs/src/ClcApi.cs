@@ -37,8 +37,8 @@ namespace ClcCs
         /// </summary>
         private string stringdata;
         /// <summary>
-        /// Set only by initsocket(). When false, socketcomm sends nothing, and stringdata keeps
-        /// whatever the previous reply left in it.
+        /// Set only by initsocket(). When false, socketcomm sends nothing, empties stringdata and
+        /// returns COMM_ERROR_SOCKETERR.
         /// </summary>
         private bool isBridgeOnline;
         /// <summary>
@@ -394,22 +394,22 @@ namespace ClcCs
         private static extern IntPtr clcGetCustomerFirstName( int hobj, StringBuilder firstname );
         
         [System.Runtime.InteropServices.DllImport("CLCAPIW2.dll",EntryPoint="clcGetCustomerAddress", CallingConvention = System.Runtime.InteropServices.CallingConvention.StdCall)]
-        private static extern String clcGetCustomerAddress( int hobj, StringBuilder address );
+        private static extern IntPtr clcGetCustomerAddress( int hobj, StringBuilder address );
         
         [System.Runtime.InteropServices.DllImport("CLCAPIW2.dll",EntryPoint="clcGetCustomerCity", CallingConvention = System.Runtime.InteropServices.CallingConvention.StdCall)]
-        private static extern String clcGetCustomerCity( int hobj, StringBuilder city );
+        private static extern IntPtr clcGetCustomerCity( int hobj, StringBuilder city );
         
         [System.Runtime.InteropServices.DllImport("CLCAPIW2.dll",EntryPoint="clcGetCustomerState", CallingConvention = System.Runtime.InteropServices.CallingConvention.StdCall)]
-        private static extern String clcGetCustomerState( int hobj, StringBuilder state );
+        private static extern IntPtr clcGetCustomerState( int hobj, StringBuilder state );
         
         [System.Runtime.InteropServices.DllImport("CLCAPIW2.dll",EntryPoint="clcGetCustomerCountry", CallingConvention = System.Runtime.InteropServices.CallingConvention.StdCall)]
-        private static extern String clcGetCustomerCountry( int hobj, StringBuilder country );
+        private static extern IntPtr clcGetCustomerCountry( int hobj, StringBuilder country );
         
         [System.Runtime.InteropServices.DllImport("CLCAPIW2.dll",EntryPoint="clcGetCustomerZipCode", CallingConvention = System.Runtime.InteropServices.CallingConvention.StdCall)]
-        private static extern String clcGetCustomerZipCode( int hobj, StringBuilder zipCode );
+        private static extern IntPtr clcGetCustomerZipCode( int hobj, StringBuilder zipCode );
 
         [System.Runtime.InteropServices.DllImport("CLCAPIW2.dll",EntryPoint="clcGetCustomerPhoneNumber", CallingConvention = System.Runtime.InteropServices.CallingConvention.StdCall)]
-        private static extern String clcGetCustomerPhoneNumber( int hobj, StringBuilder phoneNumber );
+        private static extern IntPtr clcGetCustomerPhoneNumber( int hobj, StringBuilder phoneNumber );
         
         [System.Runtime.InteropServices.DllImport("CLCAPIW2.dll",EntryPoint="clcGetCustomerPoints", CallingConvention = System.Runtime.InteropServices.CallingConvention.StdCall)]
         private static extern uint clcGetCustomerPoints( int hobj );
@@ -451,13 +451,13 @@ namespace ClcCs
         private static extern ushort clcGetBatchNum( int hobj );
 
         [System.Runtime.InteropServices.DllImport("CLCAPIW2.dll",EntryPoint="clcGetLastBatchNumByCardType", CallingConvention = System.Runtime.InteropServices.CallingConvention.StdCall)]
-        private static extern void clcGetLastBatchNumByCardType( int hobj, ushort cardType,string batchID);
+        private static extern void clcGetLastBatchNumByCardType( int hobj, ushort cardType,StringBuilder batchID);
 
         [System.Runtime.InteropServices.DllImport("CLCAPIW2.dll",EntryPoint="clcGetSeqNum", CallingConvention = System.Runtime.InteropServices.CallingConvention.StdCall)]
         private static extern ushort clcGetSeqNum( int hobj );
         
         [System.Runtime.InteropServices.DllImport("CLCAPIW2.dll",EntryPoint="clcGetParam", CallingConvention = System.Runtime.InteropServices.CallingConvention.StdCall)]
-        private static extern String clcGetParam( int hobj, string paramKey);
+        private static extern IntPtr clcGetParam( int hobj, string paramKey);
         
         [System.Runtime.InteropServices.DllImport("CLCAPIW2.dll",EntryPoint="clcGetCanRetry", CallingConvention = System.Runtime.InteropServices.CallingConvention.StdCall)]
         private static extern bool clcGetCanRetry( int hobj );
@@ -592,7 +592,7 @@ namespace ClcCs
         private static extern void clcSetTestRequest( int hobj, string testRequest );
 
         [System.Runtime.InteropServices.DllImport("CLCAPIW2.dll",EntryPoint="clcGetTestResponse", CallingConvention = System.Runtime.InteropServices.CallingConvention.StdCall)]
-        private static extern string clcGetTestResponse( int hobj );
+        private static extern IntPtr clcGetTestResponse( int hobj );
 
         [System.Runtime.InteropServices.DllImport("CLCAPIW2.dll",EntryPoint="clcSesSetValue", CallingConvention = System.Runtime.InteropServices.CallingConvention.StdCall)]
         private static extern void clcSesSetValue( int hobj, string key, string value );
@@ -601,7 +601,7 @@ namespace ClcCs
         private static extern void clcSesSetStringValue( int hobj, string key, string value );
 
         [System.Runtime.InteropServices.DllImport("CLCAPIW2.dll",EntryPoint="clcSesGetStringValue", CallingConvention = System.Runtime.InteropServices.CallingConvention.StdCall)]
-        private static extern string clcSesGetStringValue( int hobj, string key );
+        private static extern IntPtr clcSesGetStringValue( int hobj, string key );
 
         [System.Runtime.InteropServices.DllImport("CLCAPIW2.dll",EntryPoint="clcSesSetIntegerValue", CallingConvention = System.Runtime.InteropServices.CallingConvention.StdCall)]
         private static extern void clcSesSetIntegerValue( int hobj, string key, int value );
@@ -658,16 +658,16 @@ namespace ClcCs
         private static extern ushort clcGetMerchantListData( int hobj, ushort index );
 
         [System.Runtime.InteropServices.DllImport("CLCAPIW2.dll",EntryPoint="clcGetMerchantInfo", CallingConvention = System.Runtime.InteropServices.CallingConvention.StdCall)]
-        private static extern String clcGetMerchantInfo( int hobj, ushort merchantIndex, StringBuilder merchantDescription);
+        private static extern IntPtr clcGetMerchantInfo( int hobj, ushort merchantIndex, StringBuilder merchantDescription);
 
         [System.Runtime.InteropServices.DllImport("CLCAPIW2.dll",EntryPoint="clcGetRushApprovalTransIdString", CallingConvention = System.Runtime.InteropServices.CallingConvention.StdCall)]
-        private static extern String clcGetRushApprovalTransIdString( int hobj, StringBuilder transIdString );
+        private static extern IntPtr clcGetRushApprovalTransIdString( int hobj, StringBuilder transIdString );
 
         [System.Runtime.InteropServices.DllImport("CLCAPIW2.dll",EntryPoint="clcCopyRushApprovalTransIdString", CallingConvention = System.Runtime.InteropServices.CallingConvention.StdCall)]
         private static extern int clcCopyRushApprovalTransIdString( int hobj, StringBuilder transIdString );
 
         [System.Runtime.InteropServices.DllImport("CLCAPIW2.dll",EntryPoint="clcGetProcessorName", CallingConvention = System.Runtime.InteropServices.CallingConvention.StdCall)]
-        private static extern String clcGetProcessorName( int hobj, ushort cardType, StringBuilder processorName );
+        private static extern IntPtr clcGetProcessorName( int hobj, ushort cardType, StringBuilder processorName );
 
         [System.Runtime.InteropServices.DllImport("CLCAPIW2.dll",EntryPoint="clcRealAuth", CallingConvention = System.Runtime.InteropServices.CallingConvention.StdCall)]
         private static extern bool clcRealAuth( int hobj, uint transId );
@@ -813,10 +813,10 @@ namespace ClcCs
         private static extern ushort clcGetPreviousBatchCardClassTypeCount(int hobj, ushort CardClassType);
 
         [System.Runtime.InteropServices.DllImport("CLCAPIW2.dll",EntryPoint="clcSearchCard", CallingConvention = System.Runtime.InteropServices.CallingConvention.StdCall)]
-        private static extern string clcSearchCard(int hobj, string CardNumber);
+        private static extern IntPtr clcSearchCard(int hobj, string CardNumber);
 
         [System.Runtime.InteropServices.DllImport("CLCAPIW2.dll",EntryPoint="clcUISearchCard", CallingConvention = System.Runtime.InteropServices.CallingConvention.StdCall)]
-        private static extern string clcUISearchCard(int hobj);
+        private static extern IntPtr clcUISearchCard(int hobj);
 
         [System.Runtime.InteropServices.DllImport("CLCAPIW2.dll",EntryPoint="clcGetSecurityExpDays", CallingConvention = System.Runtime.InteropServices.CallingConvention.StdCall)]
         private static extern ushort clcGetSecurityExpDays(int hobj, string User);
@@ -846,8 +846,7 @@ namespace ClcCs
         private static extern bool clcCancelTrans(int hObj);
         #endregion
         /// <summary>
-        /// Receive buffer for Bridge replies. A reply longer than 1024 bytes is cut to what one
-        /// Receive returns.
+        /// Receive buffer for Bridge replies. It grows to hold a reply longer than 1024 bytes.
         /// </summary>
         private byte[] data = new byte[1024];
 
@@ -1130,7 +1129,7 @@ namespace ClcCs
                 System.Diagnostics.Process myProcess = System.Diagnostics.Process.Start(psi);
 
                 // This checks only whether the process exited immediately. True does not mean
-                // Bridge is listening yet, so initsocket can still fail right after a fresh start.
+                // Bridge is listening yet, so initsocket waits for it.
                 if( myProcess.HasExited ) 
                 {
                     return false;
@@ -1152,7 +1151,19 @@ namespace ClcCs
 
             try
             {
-                m_Socket.Connect(m_IPEndPoint);
+                // A freshly started Bridge may not listen yet, so a refused connect is tried
+                // again for up to five seconds.
+                for( int tries = 1; !m_Socket.Connected; tries++ )
+                {
+                    try
+                    {
+                        m_Socket.Connect(m_IPEndPoint);
+                    }
+                    catch( SocketException ) when ( tries < 50 )
+                    {
+                        System.Threading.Thread.Sleep(100);
+                    }
+                }
             }
             catch( SocketException e ) // unable to connect to server
             {                
@@ -1191,7 +1202,9 @@ namespace ClcCs
                 // From xml spec valid chars: 
                 // #x9 | #xA | #xD | [#x20-#xD7FF] | [#xE000-#xFFFD] | [#x10000-#x10FFFF]     
                 // any Unicode character, excluding the surrogate blocks, FFFE, and FFFF. 
-                string re = @"[^\x09\x0A\x0D\x20-\xD7FF\xE000-\xFFFD\x10000-x10FFFF]"; 
+                // \x takes two hex digits, so wider values are written \u, and #x10000-#x10FFFF
+                // stand in a .NET string as surrogate pairs.
+                string re = @"[^\x09\x0A\x0D\x20-\uD7FF\uE000-\uFFFD\uD800-\uDFFF]"; 
                 strOut = System.Text.RegularExpressions.Regex.Replace(text, re, ""); 
             }
             catch ( Exception e ) 
@@ -1201,7 +1214,7 @@ namespace ClcCs
         }
         
         // return COMM_ERROR_NOPARAM    10 - no param exist
-        // return COMM_ERROR_SOCKETERR  11 - socket lost
+        // return COMM_ERROR_SOCKETERR  11 - socket lost or Bridge offline
         // return COMM_SUCCESS          1 - return successfully        
         const int COMM_SUCCESS          = 1;
         /// <summary>
@@ -1250,25 +1263,36 @@ namespace ClcCs
                     m_Socket.Send(Encoding.ASCII.GetBytes(m_bitBuffer.ToString() ));
                     // Clears the buffer so leftover bytes from a longer earlier reply are never
                     // decoded.
-                    Array.Clear(data, 0, 1024);
-                    // One Receive per request. The reply is assumed to arrive whole and to fit in
-                    // 1024 bytes.
-                    int recv2 =  m_Socket.Receive(data);
+                    Array.Clear(data, 0, data.Length);
+                    // Receives until the NUL byte that ends each reply, so a reply longer than the
+                    // buffer or split into several segments is read whole.
+                    int recv2 = 0;
+                    do
+                    {
+                        if( recv2 == data.Length )
+                            Array.Resize( ref data, data.Length * 2 );
+                        int recvPart = m_Socket.Receive( data, recv2, data.Length - recv2, SocketFlags.None );
+                        if( recvPart == 0 )
+                            throw new SocketException( (int)SocketError.ConnectionReset );
+                        recv2 += recvPart;
+                    } while( data[recv2 - 1] != 0 );
                     stringdata  = CleanInvalidXmlChars(Encoding.ASCII.GetString(data, 0, recv2));
                     DebugLog("socketcomm: data received, length=" + stringdata.Length);
                 }
                 catch( SocketException e ) // socket connection lost
                 {
                     DebugLog("socketcomm: Exception=" + e );
+                    // Empties the reply, so no getter parses the previous call's reply as its own.
+                    stringdata = "";
                     return COMM_ERROR_SOCKETERR; 
                 }
             }
             else
             {
                 DebugLog("socketcomm: Bridge is down.  Please check!");
+                stringdata = "";
+                return COMM_ERROR_SOCKETERR;
             }
-            // Success is also reported when Bridge is offline. The caller then reads the previous
-            // stringdata.
             return COMM_SUCCESS;
         }
         #endregion
@@ -2722,9 +2746,9 @@ namespace ClcCs
                 socketcomm( "clcGetCustomerAddress", null, null, null );
                 return stringdata;
             }            
-            // These declarations return string directly, so the marshaller builds the result from
-            // the returned pointer, not from the buffer.
-            return clcGetCustomerAddress(hObj, m_strBuffer);
+            // The result is read from the returned pointer, which the library owns, not from the
+            // buffer.
+            return Marshal.PtrToStringAnsi(clcGetCustomerAddress(hObj, m_strBuffer));
         }
         
         public string getCustomerCity()
@@ -2736,7 +2760,7 @@ namespace ClcCs
                 socketcomm( "clcGetCustomerCity", null, null, null );
                 return stringdata;
             }            
-            return clcGetCustomerCity(hObj, m_strBuffer);
+            return Marshal.PtrToStringAnsi(clcGetCustomerCity(hObj, m_strBuffer));
         }
         
         public string getCustomerState()
@@ -2748,7 +2772,7 @@ namespace ClcCs
                 socketcomm( "clcGetCustomerState", null, null, null );
                 return stringdata;
             }            
-            return clcGetCustomerState(hObj, m_strBuffer);
+            return Marshal.PtrToStringAnsi(clcGetCustomerState(hObj, m_strBuffer));
         }
         
         public string getCustomerCountry()
@@ -2760,7 +2784,7 @@ namespace ClcCs
                 socketcomm( "clcGetCustomerCountry", null, null, null );
                 return stringdata;
             }            
-            return clcGetCustomerCountry(hObj, m_strBuffer);
+            return Marshal.PtrToStringAnsi(clcGetCustomerCountry(hObj, m_strBuffer));
         }
         
         public string getCustomerZipCode()
@@ -2772,7 +2796,7 @@ namespace ClcCs
                 socketcomm( "clcGetCustomerZipCode", null, null, null );
                 return stringdata;
             }            
-            return clcGetCustomerZipCode(hObj, m_strBuffer);
+            return Marshal.PtrToStringAnsi(clcGetCustomerZipCode(hObj, m_strBuffer));
         }
         
         public string getCustomerPhoneNumber()
@@ -2784,7 +2808,7 @@ namespace ClcCs
                 socketcomm( "clcGetCustomerPhoneNumber", null, null, null );
                 return stringdata;
             }            
-            return clcGetCustomerPhoneNumber(hObj, m_strBuffer);
+            return Marshal.PtrToStringAnsi(clcGetCustomerPhoneNumber(hObj, m_strBuffer));
         }
         
         public uint getCustomerPoints()
@@ -2915,7 +2939,7 @@ namespace ClcCs
             catch( Exception e )
             {
                 DebugLog("getPartialPAN: Exception=" + e );
-                strResult = e.Message;
+                strResult = "";
             }
             return strResult;
         }
@@ -2993,9 +3017,9 @@ namespace ClcCs
         }
         
         /// <summary>
-        /// batchID is a by-value string. The Bridge reply assigned to it stays inside this method.
+        /// The batch number comes back in batchID.
         /// </summary>
-        public void getLastBatchNumByCardType(ushort cardType, string batchID)
+        public void getLastBatchNumByCardType(ushort cardType, ref string batchID)
         {
             TraceLog("clcGetLastBatchNumByCardType called");
 
@@ -3005,7 +3029,8 @@ namespace ClcCs
                 batchID = stringdata;
                 return;
             }            
-            clcGetLastBatchNumByCardType(hObj, cardType, batchID);
+            clcGetLastBatchNumByCardType(hObj, cardType, m_strBuffer);
+            batchID = m_strBuffer.ToString();
         }
         
         public ushort getSeqNum()
@@ -3029,7 +3054,7 @@ namespace ClcCs
                 socketcomm( "clcGetParam", paramKey, null, null );
                 return stringdata;
             }            
-            return clcGetParam(hObj, paramKey);
+            return Marshal.PtrToStringAnsi(clcGetParam(hObj, paramKey));
         }
         
         public bool getCanRetry()
@@ -3578,7 +3603,7 @@ namespace ClcCs
                 socketcomm( "clcGetTestResponse", null, null, null );
                 return stringdata;
             }            
-			return clcGetTestResponse( hObj );
+			return Marshal.PtrToStringAnsi(clcGetTestResponse( hObj ));
 		}
         
         public void sesSetValue(string key, string value)
@@ -3614,7 +3639,7 @@ namespace ClcCs
                 socketcomm( "clcSesGetStringValue", key, null, null );                
                 return stringdata;
             }            
-            return clcSesGetStringValue(hObj, key);
+            return Marshal.PtrToStringAnsi(clcSesGetStringValue(hObj, key));
         }
 
         public void sesSetIntegerValue(string key, int value)
@@ -3844,7 +3869,7 @@ namespace ClcCs
                 socketcomm( "clcGetMerchantInfo", merchantIndex.ToString(), null, null );
                 return stringdata;
             }            
-			return clcGetMerchantInfo(hObj, merchantIndex, m_strBuffer);
+			return Marshal.PtrToStringAnsi(clcGetMerchantInfo(hObj, merchantIndex, m_strBuffer));
 		}
 
 		public string getRushApprovalTransIdString()
@@ -3856,7 +3881,7 @@ namespace ClcCs
                 socketcomm( "clcGetRushApprovalTransIdString", null, null, null );
                 return stringdata;
             }            
-			return clcGetRushApprovalTransIdString(hObj ,  m_strBuffer);
+			return Marshal.PtrToStringAnsi(clcGetRushApprovalTransIdString(hObj ,  m_strBuffer));
 		}
 
 		public string copyRushApprovalTransIdString()
@@ -3891,7 +3916,7 @@ namespace ClcCs
                 socketcomm( "clcGetProcessorName", cardType.ToString(), null, null );
                 return stringdata;
             }            
-			return clcGetProcessorName(hObj, cardType,m_strBuffer);
+			return Marshal.PtrToStringAnsi(clcGetProcessorName(hObj, cardType,m_strBuffer));
 		}
 
 		public bool  realAuth(uint transId)
@@ -4495,7 +4520,7 @@ namespace ClcCs
                 socketcomm( "clcSearchCard", CardNumber, null, null );
                 return stringdata;
             }            
-            return clcSearchCard(hObj, CardNumber);
+            return Marshal.PtrToStringAnsi(clcSearchCard(hObj, CardNumber));
         }
 
         public string UISearchCard()
@@ -4507,7 +4532,7 @@ namespace ClcCs
                 socketcomm( "clcUISearchCard", null, null, null );
                 return stringdata;
             }            
-            return clcUISearchCard(hObj);
+            return Marshal.PtrToStringAnsi(clcUISearchCard(hObj));
         }
 
         /// <summary>

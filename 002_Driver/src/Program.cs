@@ -198,11 +198,15 @@ namespace Driver
                     clcApi.sesSetValue("CustomerAddress", "PO BOX 888");
                     clcApi.sesSetValue("CustomerZipCode", "33482");
 
-                    // The result of storeCard is not checked, so the tag is printed even when
-                    // storing fails.
-                    clcApi.storeCard(tag);
-                    System.Console.WriteLine("TagNum:" + clcApi.getTag());
-                    System.Console.WriteLine("---------------------------------------");
+                    if (clcApi.storeCard(tag))
+                    {
+                        System.Console.WriteLine("TagNum:" + clcApi.getTag());
+                        System.Console.WriteLine("---------------------------------------");
+                    }
+                    else
+                    {
+                        System.Console.WriteLine("Store Card failed");
+                    }
 
 
                 }
@@ -499,9 +503,9 @@ namespace Driver
         {
             String TransIdNumbers = "";
             TransIdNumbers = clcApi.getRushApprovalTransIdString();
-            // The pending IDs come as one comma-separated string. An empty string still splits
-            // into one empty element, and UInt32.Parse then throws on it.
-            string[] TransIdList = TransIdNumbers.Split(',');
+            // The pending IDs come as one comma-separated string. Empty elements are dropped, so
+            // none pending approves nothing.
+            string[] TransIdList = TransIdNumbers.Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
             int listLength = TransIdList.Length;
             uint uTransId = 0;
             for (int i = 0; i < listLength; i++)
@@ -534,7 +538,7 @@ namespace Driver
             String TransIdNumbers = "";
 
             TransIdNumbers = clcApi.getRushApprovalTransIdString();
-            string[] TransIdList = TransIdNumbers.Split(',');
+            string[] TransIdList = TransIdNumbers.Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
             uint uTransId = 0;
             
             // The index is checked against the split list, so a negative or too-large index prints

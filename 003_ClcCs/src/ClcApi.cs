@@ -59,15 +59,15 @@ namespace ClcCs
         [DllImport("CLCAPIW2.dll", EntryPoint = "clcSetTimeout", CallingConvention = CallingConvention.StdCall)]
         private static extern void clcSetTimeout(int hobj, uint timeout);
         [DllImport("CLCAPIW2.dll", EntryPoint = "clcGetClientName", CallingConvention = CallingConvention.StdCall)]
-        private static extern string clcGetClientName(int hobj);
+        private static extern IntPtr clcGetClientName(int hobj);
         [DllImport("CLCAPIW2.dll", EntryPoint = "clcGetServerName", CallingConvention = CallingConvention.StdCall)]
-        private static extern string clcGetServerName(int hobj);
+        private static extern IntPtr clcGetServerName(int hobj);
         [DllImport("CLCAPIW2.dll", EntryPoint = "clcGetJournalDir", CallingConvention = CallingConvention.StdCall)]
-        private static extern string clcGetJournalDir(int hobj);
+        private static extern IntPtr clcGetJournalDir(int hobj);
         [DllImport("CLCAPIW2.dll", EntryPoint = "clcGetMessageDir", CallingConvention = CallingConvention.StdCall)]
-        private static extern string clcGetMessageDir(int hobj);
+        private static extern IntPtr clcGetMessageDir(int hobj);
         [DllImport("CLCAPIW2.dll", EntryPoint = "clcGetMerchantId", CallingConvention = CallingConvention.StdCall)]
-        private static extern string clcGetMerchantId(int hobj);
+        private static extern IntPtr clcGetMerchantId(int hobj);
         [DllImport("CLCAPIW2.dll", EntryPoint = "clcGetScanType", CallingConvention = CallingConvention.StdCall)]
         private static extern uint clcGetScanType(int hobj);
         [DllImport("CLCAPIW2.dll", EntryPoint = "clcGetStationId", CallingConvention = CallingConvention.StdCall)]
@@ -79,7 +79,7 @@ namespace ClcCs
         [DllImport("CLCAPIW2.dll", EntryPoint = "clcSetLogDir", CallingConvention = CallingConvention.StdCall)]
         private static extern void clcSetLogDir(int hobj, string dir);
         [DllImport("CLCAPIW2.dll", EntryPoint = "clcGetLogDir", CallingConvention = CallingConvention.StdCall)]
-        private static extern string clcGetLogDir(int hobj);
+        private static extern IntPtr clcGetLogDir(int hobj);
         [DllImport("CLCAPIW2.dll", EntryPoint = "clcSetLogLevel", CallingConvention = CallingConvention.StdCall)]
         private static extern void clcSetLogLevel(int hobj, ushort level);
         [DllImport("CLCAPIW2.dll", EntryPoint = "clcGetLogLevel", CallingConvention = CallingConvention.StdCall)]
@@ -165,9 +165,9 @@ namespace ClcCs
         [DllImport("CLCAPIW2.dll", EntryPoint = "clcGetTableNum", CallingConvention = CallingConvention.StdCall)]
         private static extern ushort clcGetTableNum(int hobj);
         [DllImport("CLCAPIW2.dll", EntryPoint = "clcGetAccountNum", CallingConvention = CallingConvention.StdCall)]
-        private static extern string clcGetAccountNum(int hobj);
+        private static extern IntPtr clcGetAccountNum(int hobj);
         [DllImport("CLCAPIW2.dll", EntryPoint = "clcGetTrackData", CallingConvention = CallingConvention.StdCall)]
-        private static extern string clcGetTrackData(int hobj);
+        private static extern IntPtr clcGetTrackData(int hobj);
         [DllImport("CLCAPIW2.dll", EntryPoint = "clcGetExpDate", CallingConvention = CallingConvention.StdCall)]
         private static extern ushort clcGetExpDate(int hobj);
         [DllImport("CLCAPIW2.dll", EntryPoint = "clcGetExpYear", CallingConvention = CallingConvention.StdCall)]
@@ -177,23 +177,23 @@ namespace ClcCs
         [DllImport("CLCAPIW2.dll", EntryPoint = "clcGetCVCNum", CallingConvention = CallingConvention.StdCall)]
         private static extern ushort clcGetCVCNum(int hobj);
         [DllImport("CLCAPIW2.dll", EntryPoint = "clcGetAVSData", CallingConvention = CallingConvention.StdCall)]
-        private static extern string clcGetAVSData(int hobj);
+        private static extern IntPtr clcGetAVSData(int hobj);
         [DllImport("CLCAPIW2.dll", EntryPoint = "clcGetAVSZip", CallingConvention = CallingConvention.StdCall)]
-        private static extern string clcGetAVSZip(int hobj);
+        private static extern IntPtr clcGetAVSZip(int hobj);
         [DllImport("CLCAPIW2.dll", EntryPoint = "clcGetAccountType", CallingConvention = CallingConvention.StdCall)]
         private static extern ushort clcGetAccountType(int hobj);
         [DllImport("CLCAPIW2.dll", EntryPoint = "clcGetPINBlock", CallingConvention = CallingConvention.StdCall)]
-        private static extern string clcGetPINBlock(int hobj);
+        private static extern IntPtr clcGetPINBlock(int hobj);
         [DllImport("CLCAPIW2.dll", EntryPoint = "clcGetMACData", CallingConvention = CallingConvention.StdCall)]
-        private static extern string clcGetMACData(int hobj);
+        private static extern IntPtr clcGetMACData(int hobj);
         [DllImport("CLCAPIW2.dll", EntryPoint = "clcGetMACFieldData", CallingConvention = CallingConvention.StdCall)]
-        private static extern string clcGetMACFieldData(int hobj);
+        private static extern IntPtr clcGetMACFieldData(int hobj);
         [DllImport("CLCAPIW2.dll", EntryPoint = "clcGetMACKey", CallingConvention = CallingConvention.StdCall)]
-        private static extern string clcGetMACKey(int hobj);
+        private static extern IntPtr clcGetMACKey(int hobj);
         [DllImport("CLCAPIW2.dll", EntryPoint = "clcGetFieldKey", CallingConvention = CallingConvention.StdCall)]
-        private static extern string clcGetFieldKey(int hobj);
+        private static extern IntPtr clcGetFieldKey(int hobj);
         [DllImport("CLCAPIW2.dll", EntryPoint = "clcGetPINKey", CallingConvention = CallingConvention.StdCall)]
-        private static extern string clcGetPINKey(int hobj);
+        private static extern IntPtr clcGetPINKey(int hobj);
         [DllImport("CLCAPIW2.dll", EntryPoint = "clcGetAmount", CallingConvention = CallingConvention.StdCall)]
         private static extern int clcGetAmount(int hobj);
         [DllImport("CLCAPIW2.dll", EntryPoint = "clcGetTotalAmount", CallingConvention = CallingConvention.StdCall)]
@@ -207,11 +207,11 @@ namespace ClcCs
         [DllImport("CLCAPIW2.dll", EntryPoint = "clcGetAuthTime", CallingConvention = CallingConvention.StdCall)]
         private static extern uint clcGetAuthTime(int hobj);
         [DllImport("CLCAPIW2.dll", EntryPoint = "clcGetTraceNumber", CallingConvention = CallingConvention.StdCall)]
-        private static extern string clcGetTraceNumber(int hobj);
+        private static extern IntPtr clcGetTraceNumber(int hobj);
         [DllImport("CLCAPIW2.dll", EntryPoint = "clcGetCardCode", CallingConvention = CallingConvention.StdCall)]
-        private static extern string clcGetCardCode(int hobj);
+        private static extern IntPtr clcGetCardCode(int hobj);
         [DllImport("CLCAPIW2.dll", EntryPoint = "clcGetProductIds", CallingConvention = CallingConvention.StdCall)]
-        private static extern string clcGetProductIds(int hobj);
+        private static extern IntPtr clcGetProductIds(int hobj);
         [DllImport("CLCAPIW2.dll", EntryPoint = "clcGetPaymentType", CallingConvention = CallingConvention.StdCall)]
         private static extern ushort clcGetPaymentType(int hobj);
         [DllImport("CLCAPIW2.dll", EntryPoint = "clcGetGuestCount", CallingConvention = CallingConvention.StdCall)]
@@ -228,7 +228,7 @@ namespace ClcCs
         /// the previous one.
         /// </summary>
         [DllImport("CLCAPIW2.dll", EntryPoint = "clcGetConfigString", CallingConvention = CallingConvention.StdCall)]
-        private static extern string clcGetConfigString(int hobj, ushort configType, StringBuilder pResult);
+        private static extern IntPtr clcGetConfigString(int hobj, ushort configType, StringBuilder pResult);
         [DllImport("CLCAPIW2.dll", EntryPoint = "clcGetOfflineFlag", CallingConvention = CallingConvention.StdCall)]
         private static extern bool clcGetOfflineFlag(int hobj);
         [DllImport("CLCAPIW2.dll", EntryPoint = "clcSetOfflineFlag", CallingConvention = CallingConvention.StdCall)]
@@ -256,21 +256,21 @@ namespace ClcCs
         [DllImport("CLCAPIW2.dll", EntryPoint = "clcSetCustomerPhoneNumber", CallingConvention = CallingConvention.StdCall)]
         private static extern void clcSetCustomerPhoneNumber(int hobj, string phoneNumber);
         [DllImport("CLCAPIW2.dll", EntryPoint = "clcGetCustomerLastName", CallingConvention = CallingConvention.StdCall)]
-        private static extern string clcGetCustomerLastName(int hobj, StringBuilder lastName);
+        private static extern IntPtr clcGetCustomerLastName(int hobj, StringBuilder lastName);
         [DllImport("CLCAPIW2.dll", EntryPoint = "clcGetCustomerFirstName", CallingConvention = CallingConvention.StdCall)]
-        private static extern string clcGetCustomerFirstName(int hobj, StringBuilder firstname);
+        private static extern IntPtr clcGetCustomerFirstName(int hobj, StringBuilder firstname);
         [DllImport("CLCAPIW2.dll", EntryPoint = "clcGetCustomerAddress", CallingConvention = CallingConvention.StdCall)]
-        private static extern string clcGetCustomerAddress(int hobj, StringBuilder address);
+        private static extern IntPtr clcGetCustomerAddress(int hobj, StringBuilder address);
         [DllImport("CLCAPIW2.dll", EntryPoint = "clcGetCustomerCity", CallingConvention = CallingConvention.StdCall)]
-        private static extern string clcGetCustomerCity(int hobj, StringBuilder city);
+        private static extern IntPtr clcGetCustomerCity(int hobj, StringBuilder city);
         [DllImport("CLCAPIW2.dll", EntryPoint = "clcGetCustomerState", CallingConvention = CallingConvention.StdCall)]
-        private static extern string clcGetCustomerState(int hobj, StringBuilder state);
+        private static extern IntPtr clcGetCustomerState(int hobj, StringBuilder state);
         [DllImport("CLCAPIW2.dll", EntryPoint = "clcGetCustomerCountry", CallingConvention = CallingConvention.StdCall)]
-        private static extern string clcGetCustomerCountry(int hobj, StringBuilder country);
+        private static extern IntPtr clcGetCustomerCountry(int hobj, StringBuilder country);
         [DllImport("CLCAPIW2.dll", EntryPoint = "clcGetCustomerZipCode", CallingConvention = CallingConvention.StdCall)]
-        private static extern string clcGetCustomerZipCode(int hobj, StringBuilder zipCode);
+        private static extern IntPtr clcGetCustomerZipCode(int hobj, StringBuilder zipCode);
         [DllImport("CLCAPIW2.dll", EntryPoint = "clcGetCustomerPhoneNumber", CallingConvention = CallingConvention.StdCall)]
-        private static extern string clcGetCustomerPhoneNumber(int hobj, StringBuilder phoneNumber);
+        private static extern IntPtr clcGetCustomerPhoneNumber(int hobj, StringBuilder phoneNumber);
         [DllImport("CLCAPIW2.dll", EntryPoint = "clcGetCustomerPoints", CallingConvention = CallingConvention.StdCall)]
         private static extern uint clcGetCustomerPoints(int hobj);
         [DllImport("CLCAPIW2.dll", EntryPoint = "clcGetCustomerLifetimePoints", CallingConvention = CallingConvention.StdCall)]
@@ -280,13 +280,13 @@ namespace ClcCs
         [DllImport("CLCAPIW2.dll", EntryPoint = "clcGetTransId", CallingConvention = CallingConvention.StdCall)]
         private static extern uint clcGetTransId(int hobj);
         [DllImport("CLCAPIW2.dll", EntryPoint = "clcGetAuthCode", CallingConvention = CallingConvention.StdCall)]
-        private static extern string clcGetAuthCode(int hobj);
+        private static extern IntPtr clcGetAuthCode(int hobj);
         [DllImport("CLCAPIW2.dll", EntryPoint = "clcGetErrText", CallingConvention = CallingConvention.StdCall)]
-        private static extern string clcGetErrText(int hobj);
+        private static extern IntPtr clcGetErrText(int hobj);
         [DllImport("CLCAPIW2.dll", EntryPoint = "clcGetErrStage", CallingConvention = CallingConvention.StdCall)]
         private static extern short clcGetErrStage(int hobj);
         [DllImport("CLCAPIW2.dll", EntryPoint = "clcGetAVSMessage", CallingConvention = CallingConvention.StdCall)]
-        private static extern string clcGetAVSMessage(int hobj);
+        private static extern IntPtr clcGetAVSMessage(int hobj);
         [DllImport("CLCAPIW2.dll", EntryPoint = "clcGetBalanceAmount", CallingConvention = CallingConvention.StdCall)]
         private static extern int clcGetBalanceAmount(int hobj);
         [DllImport("CLCAPIW2.dll", EntryPoint = "clcGetTotalBenefit", CallingConvention = CallingConvention.StdCall)]
@@ -296,11 +296,11 @@ namespace ClcCs
         [DllImport("CLCAPIW2.dll", EntryPoint = "clcGetBatchNum", CallingConvention = CallingConvention.StdCall)]
         private static extern ushort clcGetBatchNum(int hobj);
         [DllImport("CLCAPIW2.dll", EntryPoint = "clcGetLastBatchNumByCardType", CallingConvention = CallingConvention.StdCall)]
-        private static extern void clcGetLastBatchNumByCardType(int hobj, ushort cardType, string batchID);
+        private static extern void clcGetLastBatchNumByCardType(int hobj, ushort cardType, StringBuilder batchID);
         [DllImport("CLCAPIW2.dll", EntryPoint = "clcGetSeqNum", CallingConvention = CallingConvention.StdCall)]
         private static extern ushort clcGetSeqNum(int hobj);
         [DllImport("CLCAPIW2.dll", EntryPoint = "clcGetParam", CallingConvention = CallingConvention.StdCall)]
-        private static extern string clcGetParam(int hobj, string paramKey);
+        private static extern IntPtr clcGetParam(int hobj, string paramKey);
         [DllImport("CLCAPIW2.dll", EntryPoint = "clcGetCanRetry", CallingConvention = CallingConvention.StdCall)]
         private static extern bool clcGetCanRetry(int hobj);
         [DllImport("CLCAPIW2.dll", EntryPoint = "clcGetIsTestMode", CallingConvention = CallingConvention.StdCall)]
@@ -402,13 +402,13 @@ namespace ClcCs
         [DllImport("CLCAPIW2.dll", EntryPoint = "clcSetTestRequest", CallingConvention = CallingConvention.StdCall)]
         private static extern void clcSetTestRequest(int hobj, string testRequest);
         [DllImport("CLCAPIW2.dll", EntryPoint = "clcGetTestResponse", CallingConvention = CallingConvention.StdCall)]
-        private static extern string clcGetTestResponse(int hobj);
+        private static extern IntPtr clcGetTestResponse(int hobj);
         [DllImport("CLCAPIW2.dll", EntryPoint = "clcSesSetValue", CallingConvention = CallingConvention.StdCall)]
         private static extern void clcSesSetValue(int hobj, string key, string value);
         [DllImport("CLCAPIW2.dll", EntryPoint = "clcSesSetStringValue", CallingConvention = CallingConvention.StdCall)]
         private static extern void clcSesSetStringValue(int hobj, string key, string value);
         [DllImport("CLCAPIW2.dll", EntryPoint = "clcSesGetStringValue", CallingConvention = CallingConvention.StdCall)]
-        private static extern string clcSesGetStringValue(int hobj, string key);
+        private static extern IntPtr clcSesGetStringValue(int hobj, string key);
         [DllImport("CLCAPIW2.dll", EntryPoint = "clcSesSetIntegerValue", CallingConvention = CallingConvention.StdCall)]
         private static extern void clcSesSetIntegerValue(int hobj, string key, int value);
         [DllImport("CLCAPIW2.dll", EntryPoint = "clcSesGetIntegerValue", CallingConvention = CallingConvention.StdCall)]
@@ -430,15 +430,15 @@ namespace ClcCs
         [DllImport("CLCAPIW2.dll", EntryPoint = "clcSetTag", CallingConvention = CallingConvention.StdCall)]
         private static extern void clcSetTag(int hobj, string tag);
         [DllImport("CLCAPIW2.dll", EntryPoint = "clcGetTag", CallingConvention = CallingConvention.StdCall)]
-        private static extern string clcGetTag(int hobj);
+        private static extern IntPtr clcGetTag(int hobj);
         [DllImport("CLCAPIW2.dll", EntryPoint = "clcPinpadRequestEntry", CallingConvention = CallingConvention.StdCall)]
         private static extern bool clcPinpadRequestEntry(int hobj, string accountNum, int amount, bool isRefund);
         [DllImport("CLCAPIW2.dll", EntryPoint = "clcPinpadGetPINBlock", CallingConvention = CallingConvention.StdCall)]
-        private static extern string clcPinpadGetPINBlock(int hobj);
+        private static extern IntPtr clcPinpadGetPINBlock(int hobj);
         [DllImport("CLCAPIW2.dll", EntryPoint = "clcPinpadGetDUKPTValue", CallingConvention = CallingConvention.StdCall)]
-        private static extern string clcPinpadGetDUKPTValue(int hobj);
+        private static extern IntPtr clcPinpadGetDUKPTValue(int hobj);
         [DllImport("CLCAPIW2.dll", EntryPoint = "clcPinpadGetKeyPointer", CallingConvention = CallingConvention.StdCall)]
-        private static extern string clcPinpadGetKeyPointer(int hobj);
+        private static extern IntPtr clcPinpadGetKeyPointer(int hobj);
         [DllImport("CLCAPIW2.dll", EntryPoint = "clcPinpadShowDone", CallingConvention = CallingConvention.StdCall)]
         private static extern bool clcPinpadShowDone(int hobj);
         [DllImport("CLCAPIW2.dll", EntryPoint = "clcGetMerchantListCount", CallingConvention = CallingConvention.StdCall)]
@@ -446,9 +446,9 @@ namespace ClcCs
         [DllImport("CLCAPIW2.dll", EntryPoint = "clcGetMerchantListData", CallingConvention = CallingConvention.StdCall)]
         private static extern ushort clcGetMerchantListData(int hobj, ushort index);
         [DllImport("CLCAPIW2.dll", EntryPoint = "clcGetMerchantInfo", CallingConvention = CallingConvention.StdCall)]
-        private static extern string clcGetMerchantInfo(int hobj, ushort merchantIndex, StringBuilder merchantDescription);
+        private static extern IntPtr clcGetMerchantInfo(int hobj, ushort merchantIndex, StringBuilder merchantDescription);
         [DllImport("CLCAPIW2.dll", EntryPoint = "clcGetRushApprovalTransIdString", CallingConvention = CallingConvention.StdCall)]
-        private static extern string clcGetRushApprovalTransIdString(int hobj, StringBuilder transIdString);
+        private static extern IntPtr clcGetRushApprovalTransIdString(int hobj, StringBuilder transIdString);
         /// <summary>
         /// Can be called with a null buffer to learn the needed length first.
         /// copyRushApprovalTransIdString relies on this.
@@ -456,7 +456,7 @@ namespace ClcCs
         [DllImport("CLCAPIW2.dll", EntryPoint = "clcCopyRushApprovalTransIdString", CallingConvention = CallingConvention.StdCall)]
         private static extern int clcCopyRushApprovalTransIdString(int hobj, StringBuilder transIdString);
         [DllImport("CLCAPIW2.dll", EntryPoint = "clcGetProcessorName", CallingConvention = CallingConvention.StdCall)]
-        private static extern string clcGetProcessorName(int hobj, ushort cardType, StringBuilder processorName);
+        private static extern IntPtr clcGetProcessorName(int hobj, ushort cardType, StringBuilder processorName);
         [DllImport("CLCAPIW2.dll", EntryPoint = "clcRealAuth", CallingConvention = CallingConvention.StdCall)]
         private static extern bool clcRealAuth(int hobj, uint transId);
         [DllImport("CLCAPIW2.dll", EntryPoint = "clcEncryptData", CallingConvention = CallingConvention.StdCall)]
@@ -480,7 +480,7 @@ namespace ClcCs
         [DllImport("CLCAPIW2.dll", EntryPoint = "clcGetServerInitErrorCode", CallingConvention = CallingConvention.StdCall)]
         private static extern long clcGetServerInitErrorCode(int hobj);
         [DllImport("CLCAPIW2.dll", EntryPoint = "clcGetServerInitErrorMessage", CallingConvention = CallingConvention.StdCall)]
-        private static extern string clcGetServerInitErrorMessage(int hobj);
+        private static extern IntPtr clcGetServerInitErrorMessage(int hobj);
         [DllImport("CLCAPIW2.dll", EntryPoint = "clcGetJournalInfo", CallingConvention = CallingConvention.StdCall)]
         private static extern bool clcGetJournalInfo(int hobj);
         [DllImport("CLCAPIW2.dll", EntryPoint = "clcGetUnFinalizedTotal", CallingConvention = CallingConvention.StdCall)]
@@ -492,9 +492,9 @@ namespace ClcCs
         [DllImport("CLCAPIW2.dll", EntryPoint = "clcGetFinalizedCount", CallingConvention = CallingConvention.StdCall)]
         private static extern int clcGetFinalizedCount(int hobj);
         [DllImport("CLCAPIW2.dll", EntryPoint = "clcGetUnFinalizedTransIdString", CallingConvention = CallingConvention.StdCall)]
-        private static extern string clcGetUnFinalizedTransIdString(int hobj);
+        private static extern IntPtr clcGetUnFinalizedTransIdString(int hobj);
         [DllImport("CLCAPIW2.dll", EntryPoint = "clcGetFinalizedTransIdString", CallingConvention = CallingConvention.StdCall)]
-        private static extern string clcGetFinalizedTransIdString(int hobj);
+        private static extern IntPtr clcGetFinalizedTransIdString(int hobj);
         [DllImport("CLCAPIW2.dll", EntryPoint = "clcSetOperatorName", CallingConvention = CallingConvention.StdCall)]
         private static extern void clcSetOperatorName(int hobj, string operatorName);
         [DllImport("CLCAPIW2.dll", EntryPoint = "clcSetTableNumString", CallingConvention = CallingConvention.StdCall)]
@@ -536,25 +536,25 @@ namespace ClcCs
         [DllImport("CLCAPIW2.dll", EntryPoint = "clcSetPosTraceNum", CallingConvention = CallingConvention.StdCall)]
         private static extern void clcSetPosTraceNum(int hObj, string TraceNum);
         [DllImport("CLCAPIW2.dll", EntryPoint = "clcGetPosTraceNum", CallingConvention = CallingConvention.StdCall)]
-        private static extern string clcGetPosTraceNum(int hobj);
+        private static extern IntPtr clcGetPosTraceNum(int hobj);
         [DllImport("CLCAPIW2.dll", EntryPoint = "clcGetHolderName", CallingConvention = CallingConvention.StdCall)]
-        private static extern string clcGetHolderName(int hobj);
+        private static extern IntPtr clcGetHolderName(int hobj);
         [DllImport("CLCAPIW2.dll", EntryPoint = "clcResetTransData", CallingConvention = CallingConvention.StdCall)]
-        private static extern string clcResetTransData(int hobj);
+        private static extern IntPtr clcResetTransData(int hobj);
         [DllImport("CLCAPIW2.dll", EntryPoint = "clcUISetIniField", CallingConvention = CallingConvention.StdCall)]
-        private static extern string clcUISetIniField(int hobj, string lpszKey, bool bValue);
+        private static extern IntPtr clcUISetIniField(int hobj, string lpszKey, bool bValue);
         [DllImport("CLCAPIW2.dll", EntryPoint = "clcUIGetIniField", CallingConvention = CallingConvention.StdCall)]
         private static extern bool clcUIGetIniField(int hobj, string lpszkey);
         [DllImport("CLCAPIW2.dll", EntryPoint = "clcSetAVSResultCode", CallingConvention = CallingConvention.StdCall)]
         private static extern void clcSetAVSResultCode(int hobj, string szResultCode);
         [DllImport("CLCAPIW2.dll", EntryPoint = "clcGetAVSResultCode", CallingConvention = CallingConvention.StdCall)]
-        private static extern string clcGetAVSResultCode(int hobj);
+        private static extern IntPtr clcGetAVSResultCode(int hobj);
         [DllImport("CLCAPIW2.dll", EntryPoint = "clcGetPreviousBatchCardClassTypeCount", CallingConvention = CallingConvention.StdCall)]
         private static extern ushort clcGetPreviousBatchCardClassTypeCount(int hobj, ushort CardClassType);
         [DllImport("CLCAPIW2.dll", EntryPoint = "clcSearchCard", CallingConvention = CallingConvention.StdCall)]
-        private static extern string clcSearchCard(int hobj, string CardNumber);
+        private static extern IntPtr clcSearchCard(int hobj, string CardNumber);
         [DllImport("CLCAPIW2.dll", EntryPoint = "clcUISearchCard", CallingConvention = CallingConvention.StdCall)]
-        private static extern string clcUISearchCard(int hobj);
+        private static extern IntPtr clcUISearchCard(int hobj);
         [DllImport("CLCAPIW2.dll", EntryPoint = "clcGetSecurityExpDays", CallingConvention = CallingConvention.StdCall)]
         private static extern ushort clcGetSecurityExpDays(int hobj, string User);
         [DllImport("CLCAPIW2.dll", EntryPoint = "clcSetLaneID", CallingConvention = CallingConvention.StdCall)]
@@ -590,7 +590,7 @@ namespace ClcCs
         private IPEndPoint m_IPEndPoint;
 
         /// <summary>
-        /// Receive buffer for the bridge. A reply is taken from one Receive of at most 1024 bytes.
+        /// Receive buffer for the bridge. It grows to hold a reply longer than 1024 bytes.
         /// </summary>
         private byte[] data = new byte[1024];
         /// <summary>
@@ -601,7 +601,7 @@ namespace ClcCs
 
         /// <summary>
         /// Set once in the constructor from initsocket. It is false when the connect failed or
-        /// threw, and socketcomm then sends nothing.
+        /// threw, and socketcomm then sends nothing and empties stringdata.
         /// </summary>
         private bool isBridgeOnline;
         /// <summary>
@@ -881,8 +881,19 @@ namespace ClcCs
             try
             {
                 // A refused or failed connect returns false, which leaves isBridgeOnline false for
-                // the life of this object.
-                m_Socket.Connect(m_IPEndPoint);
+                // the life of this object. A freshly started bridge may not listen yet, so a
+                // refused connect is tried again for up to five seconds first.
+                for (int tries = 1; !m_Socket.Connected; tries++)
+                {
+                    try
+                    {
+                        m_Socket.Connect(m_IPEndPoint);
+                    }
+                    catch (SocketException) when (tries < 50)
+                    {
+                        System.Threading.Thread.Sleep(100);
+                    }
+                }
             }
             catch (SocketException se)
             {
@@ -928,7 +939,9 @@ namespace ClcCs
         public string CleanInvalidXmlChars(string text)
         {
             //正規表達式, 它去除無效的unicode字符
-            string re = @"[^\x09\x0A\x0D\x20-\xD7FF\xE000-\xFFFD\x10000-x10FFFF]";
+            // \x takes two hex digits, so wider values are written \u, and U+10000 - U+10FFFF
+            // stand in a .NET string as surrogate pairs.
+            string re = @"[^\x09\x0A\x0D\x20-\uD7FF\uE000-\uFFFD\uD800-\uDFFF]";
             // With no match, the text comes back unchanged.
             return System.Text.RegularExpressions.Regex.Replace(text, re, "");
         }
@@ -965,9 +978,8 @@ namespace ClcCs
             m_bitBuffer.Append(param3);
             m_bitBuffer.Append("|");
 
-            // When the bridge is offline nothing is sent and stringdata keeps its previous value,
-            // yet the result is still reported as COMM_SUCCESS. Getters then parse that earlier
-            // reply.
+            // When the bridge is offline nothing is sent, stringdata is emptied and
+            // COMM_ERROR_SOCKETERR is returned, so no getter parses an earlier reply.
             if (isBridgeOnline)
             {
                 try
@@ -977,17 +989,27 @@ namespace ClcCs
                     m_Socket.Send(Encoding.ASCII.GetBytes(m_bitBuffer.ToString()));
                     // The buffer is cleared so no bytes from a longer earlier reply stay behind
                     // it. Only the first receive bytes are decoded either way.
-                    Array.Clear(data, 0, 1024);
-                    // One request gets exactly one Receive. This relies on the bridge answering
-                    // each request in a single segment of at most 1024 bytes.
-                    int receive = m_Socket.Receive(data);
+                    Array.Clear(data, 0, data.Length);
+                    // Receives until the NUL byte that ends each reply, so a reply longer than the
+                    // buffer or split into several segments is read whole.
+                    int receive = 0;
+                    do
+                    {
+                        if (receive == data.Length)
+                            Array.Resize(ref data, data.Length * 2);
+                        int receivePart = m_Socket.Receive(data, receive, data.Length - receive, SocketFlags.None);
+                        if (receivePart == 0)
+                            throw new SocketException((int)SocketError.ConnectionReset);
+                        receive += receivePart;
+                    } while (data[receive - 1] != 0);
                     stringdata = CleanInvalidXmlChars(Encoding.ASCII.GetString(data, 0, receive));
                 }
                 catch (SocketException ex)
                 {
                     Console.WriteLine("socketcomm: Exception=" + ex.ToString());
-                    // stringdata is left unchanged here too, so a caller that parses it reads the
-                    // reply to an earlier request.
+                    // stringdata is emptied, so a caller that parses it does not read the reply to
+                    // an earlier request.
+                    stringdata = "";
                     return COMM_ERROR_SOCKETERR;
                 }
 
@@ -995,6 +1017,8 @@ namespace ClcCs
             else
             {
                 Console.WriteLine("Bridge is down,please check!");
+                stringdata = "";
+                return COMM_ERROR_SOCKETERR;
             }
             return COMM_SUCCESS;
         }
@@ -1241,7 +1265,7 @@ namespace ClcCs
                 socketcomm("clcGetClientName", null, null, null);
                 return stringdata;
             }
-            return clcGetClientName(this.hObj);
+            return Marshal.PtrToStringAnsi(clcGetClientName(this.hObj));
         }
 
         /// <summary>
@@ -1255,7 +1279,7 @@ namespace ClcCs
                 socketcomm("clcGetServerName", null, null, null);
                 return stringdata;
             }
-            return clcGetServerName(this.hObj);
+            return Marshal.PtrToStringAnsi(clcGetServerName(this.hObj));
         }
 
         /// <summary>
@@ -1269,7 +1293,7 @@ namespace ClcCs
                 socketcomm("clcGetJournalDir", null, null, null);
                 return stringdata;
             }
-            return clcGetJournalDir(this.hObj);
+            return Marshal.PtrToStringAnsi(clcGetJournalDir(this.hObj));
         }
 
         /// <summary>
@@ -1283,7 +1307,7 @@ namespace ClcCs
                 socketcomm("clcGetMessageDir", null, null, null);
                 return stringdata;
             }
-            return clcGetMessageDir(this.hObj);
+            return Marshal.PtrToStringAnsi(clcGetMessageDir(this.hObj));
         }
 
         /// <summary>
@@ -1297,7 +1321,7 @@ namespace ClcCs
                 socketcomm("clcGetMerchantId", null, null, null);
                 return stringdata;
             }
-            return clcGetMerchantId(this.hObj);
+            return Marshal.PtrToStringAnsi(clcGetMerchantId(this.hObj));
         }
 
         /// <summary>
@@ -1383,7 +1407,7 @@ namespace ClcCs
                 socketcomm("clcGetLogDir", null, null, null);
                 return stringdata;
             }
-            return clcGetLogDir(hObj);
+            return Marshal.PtrToStringAnsi(clcGetLogDir(hObj));
         }
 
         /// <summary>
@@ -2060,7 +2084,7 @@ namespace ClcCs
                 socketcomm("clcGetAccountNum", null, null, null);
                 return stringdata;
             }
-            return clcGetAccountNum(hObj);
+            return Marshal.PtrToStringAnsi(clcGetAccountNum(hObj));
         }
 
         /// <summary>
@@ -2074,7 +2098,7 @@ namespace ClcCs
                 socketcomm("clcGetTrackData", null, null, null);
                 return stringdata;
             }
-            return clcGetTrackData(hObj);
+            return Marshal.PtrToStringAnsi(clcGetTrackData(hObj));
         }
 
         /// <summary>
@@ -2144,7 +2168,7 @@ namespace ClcCs
                 socketcomm("clcGetAVSData", null, null, null);
                 return stringdata;
             }
-            return clcGetAVSData(hObj);
+            return Marshal.PtrToStringAnsi(clcGetAVSData(hObj));
         }
 
         /// <summary>
@@ -2158,7 +2182,7 @@ namespace ClcCs
                 socketcomm("clcGetAVSZip", null, null, null);
                 return stringdata;
             }
-            return clcGetAVSZip(hObj);
+            return Marshal.PtrToStringAnsi(clcGetAVSZip(hObj));
         }
 
         /// <summary>
@@ -2186,7 +2210,7 @@ namespace ClcCs
                 socketcomm("clcGetPINBlock", null, null, null);
                 return stringdata;
             }
-            return clcGetPINBlock(hObj);
+            return Marshal.PtrToStringAnsi(clcGetPINBlock(hObj));
         }
 
         /// <summary>
@@ -2200,7 +2224,7 @@ namespace ClcCs
                 socketcomm("clcGetMACData", null, null, null);
                 return stringdata;
             }
-            return clcGetMACData(hObj);
+            return Marshal.PtrToStringAnsi(clcGetMACData(hObj));
         }
 
         /// <summary>
@@ -2214,7 +2238,7 @@ namespace ClcCs
                 socketcomm("clcGetMACFieldData", null, null, null);
                 return stringdata;
             }
-            return clcGetMACFieldData(hObj);
+            return Marshal.PtrToStringAnsi(clcGetMACFieldData(hObj));
         }
 
         /// <summary>
@@ -2228,7 +2252,7 @@ namespace ClcCs
                 socketcomm("clcGetMACKey", null, null, null);
                 return stringdata;
             }
-            return clcGetMACKey(hObj);
+            return Marshal.PtrToStringAnsi(clcGetMACKey(hObj));
         }
 
         /// <summary>
@@ -2242,7 +2266,7 @@ namespace ClcCs
                 socketcomm("clcGetFieldKey", null, null, null);
                 return stringdata;
             }
-            return clcGetFieldKey(hObj);
+            return Marshal.PtrToStringAnsi(clcGetFieldKey(hObj));
         }
 
         /// <summary>
@@ -2256,7 +2280,7 @@ namespace ClcCs
                 socketcomm("clcGetPINKey", null, null, null);
                 return stringdata;
             }
-            return clcGetPINKey(hObj);
+            return Marshal.PtrToStringAnsi(clcGetPINKey(hObj));
         }
 
         /// <summary>
@@ -2354,7 +2378,7 @@ namespace ClcCs
                 socketcomm("clcGetTraceNumber", null, null, null);
                 return stringdata;
             }
-            return clcGetTraceNumber(hObj);
+            return Marshal.PtrToStringAnsi(clcGetTraceNumber(hObj));
         }
 
         /// <summary>
@@ -2368,7 +2392,7 @@ namespace ClcCs
                 socketcomm("clcGetCardCode", null, null, null);
                 return stringdata;
             }
-            return clcGetCardCode(hObj);
+            return Marshal.PtrToStringAnsi(clcGetCardCode(hObj));
         }
 
         /// <summary>
@@ -2382,7 +2406,7 @@ namespace ClcCs
                 socketcomm("clcGetProductIds", null, null, null);
                 return stringdata;
             }
-            return clcGetProductIds(hObj);
+            return Marshal.PtrToStringAnsi(clcGetProductIds(hObj));
         }
 
         /// <summary>
@@ -2473,7 +2497,7 @@ namespace ClcCs
             }
             // The string comes back through the shared m_strBuffer, which the next StringBuilder
             // call overwrites.
-            return clcGetConfigString(hObj, configType, m_strBuffer);
+            return Marshal.PtrToStringAnsi(clcGetConfigString(hObj, configType, m_strBuffer));
         }
 
         /// <summary>
@@ -2693,7 +2717,7 @@ namespace ClcCs
             }
             // This family of customer getters shares m_strBuffer, so a returned value must be used
             // or copied before the next such call.
-            return clcGetCustomerLastName(this.hObj, m_strBuffer);
+            return Marshal.PtrToStringAnsi(clcGetCustomerLastName(this.hObj, m_strBuffer));
         }
 
         /// <summary>
@@ -2707,7 +2731,7 @@ namespace ClcCs
                 socketcomm("clcGetCustomerFirstName", null, null, null);
                 return stringdata;
             }
-            return clcGetCustomerFirstName(this.hObj, m_strBuffer);
+            return Marshal.PtrToStringAnsi(clcGetCustomerFirstName(this.hObj, m_strBuffer));
         }
 
         /// <summary>
@@ -2721,7 +2745,7 @@ namespace ClcCs
                 socketcomm("clcGetCustomerAddress", null, null, null);
                 return stringdata;
             }
-            return clcGetCustomerAddress(this.hObj, m_strBuffer);
+            return Marshal.PtrToStringAnsi(clcGetCustomerAddress(this.hObj, m_strBuffer));
         }
 
         /// <summary>
@@ -2735,7 +2759,7 @@ namespace ClcCs
                 socketcomm("clcGetCustomerCity", null, null, null);
                 return stringdata;
             }
-            return clcGetCustomerCity(hObj, m_strBuffer);
+            return Marshal.PtrToStringAnsi(clcGetCustomerCity(hObj, m_strBuffer));
         }
 
         /// <summary>
@@ -2749,7 +2773,7 @@ namespace ClcCs
                 socketcomm("clcGetCustomerState", null, null, null);
                 return stringdata;
             }
-            return clcGetCustomerState(this.hObj, m_strBuffer);
+            return Marshal.PtrToStringAnsi(clcGetCustomerState(this.hObj, m_strBuffer));
         }
 
         /// <summary>
@@ -2763,7 +2787,7 @@ namespace ClcCs
                 socketcomm("clcGetCustomerCountry", null, null, null);
                 return stringdata;
             }
-            return clcGetCustomerCountry(hObj, m_strBuffer);
+            return Marshal.PtrToStringAnsi(clcGetCustomerCountry(hObj, m_strBuffer));
         }
 
         /// <summary>
@@ -2777,7 +2801,7 @@ namespace ClcCs
                 socketcomm("clcGetCustomerZipCode", null, null, null);
                 return stringdata;
             }
-            return clcGetCustomerZipCode(hObj, m_strBuffer);
+            return Marshal.PtrToStringAnsi(clcGetCustomerZipCode(hObj, m_strBuffer));
         }
 
         /// <summary>
@@ -2791,7 +2815,7 @@ namespace ClcCs
                 socketcomm("clcGetCustomerPhoneNumber", null, null, null);
                 return stringdata;
             }
-            return clcGetCustomerPhoneNumber(hObj, m_strBuffer);
+            return Marshal.PtrToStringAnsi(clcGetCustomerPhoneNumber(hObj, m_strBuffer));
         }
 
         /// <summary>
@@ -2863,7 +2887,7 @@ namespace ClcCs
                 socketcomm("clcGetAuthCode", null, null, null);
                 return stringdata;
             }
-            return clcGetAuthCode(hObj);
+            return Marshal.PtrToStringAnsi(clcGetAuthCode(hObj));
         }
 
         /// <summary>
@@ -2877,7 +2901,7 @@ namespace ClcCs
                 socketcomm("clcGetErrText", null, null, null);
                 return stringdata;
             }
-            return clcGetErrText(hObj);
+            return Marshal.PtrToStringAnsi(clcGetErrText(hObj));
         }
 
         /// <summary>
@@ -2905,7 +2929,7 @@ namespace ClcCs
                 socketcomm("clcGetAVSMessage", null, null, null);
                 return stringdata;
             }
-            return clcGetAVSMessage(hObj);
+            return Marshal.PtrToStringAnsi(clcGetAVSMessage(hObj));
         }
 
         /// <summary>
@@ -2973,7 +2997,7 @@ namespace ClcCs
         /// <param name="cardType"></param>
         /// <param name="batchID"></param>
         /// <returns></returns>
-        public void getLastBatchNumByCardType(ushort cardType, string batchID)
+        public void getLastBatchNumByCardType(ushort cardType, ref string batchID)
         {
             if (is64bit)
             {
@@ -2983,7 +3007,8 @@ namespace ClcCs
             }
             else
             {
-                clcGetLastBatchNumByCardType(hObj, cardType, batchID);
+                clcGetLastBatchNumByCardType(hObj, cardType, m_strBuffer);
+                batchID = m_strBuffer.ToString();
             }
         }
 
@@ -3013,7 +3038,7 @@ namespace ClcCs
                 socketcomm("clcGetParam", paramKey, null, null);
                 return stringdata;
             }
-            return clcGetParam(hObj, paramKey);
+            return Marshal.PtrToStringAnsi(clcGetParam(hObj, paramKey));
         }
 
         /// <summary>
@@ -3553,7 +3578,7 @@ namespace ClcCs
                 socketcomm("clcGetTestResponse", null, null, null);
                 return stringdata;
             }
-            return clcGetTestResponse(hObj);
+            return Marshal.PtrToStringAnsi(clcGetTestResponse(hObj));
         }
 
         public void sesSetValue(string key, string value)
@@ -3587,7 +3612,7 @@ namespace ClcCs
                 socketcomm("clcSesGetStringValue", key, null, null);
                 return stringdata;
             }
-            return clcSesGetStringValue(hObj, key);
+            return Marshal.PtrToStringAnsi(clcSesGetStringValue(hObj, key));
         }
 
         public void sesSetIntegerValue(string key, int value)
@@ -3705,7 +3730,7 @@ namespace ClcCs
                 socketcomm("clcGetTag", null, null, null);
                 return stringdata;
             }
-            return clcGetTag(hObj);
+            return Marshal.PtrToStringAnsi(clcGetTag(hObj));
         }
 
         public bool pinpadRequestEntry(string accountNum, int amount, bool isRefund)
@@ -3727,7 +3752,7 @@ namespace ClcCs
                 socketcomm("clcPinpadGetPINBlock", null, null, null);
                 return stringdata;
             }
-            return clcPinpadGetPINBlock(hObj);
+            return Marshal.PtrToStringAnsi(clcPinpadGetPINBlock(hObj));
         }
 
         public string pinpadGetDUKPTValue()
@@ -3737,7 +3762,7 @@ namespace ClcCs
                 socketcomm("clcPinpadGetDUKPTValue", null, null, null);
                 return stringdata;
             }
-            return clcPinpadGetDUKPTValue(hObj);
+            return Marshal.PtrToStringAnsi(clcPinpadGetDUKPTValue(hObj));
         }
 
         public string pinpadGetKeyPointer()
@@ -3747,7 +3772,7 @@ namespace ClcCs
                 socketcomm("clcPinpadGetKeyPointer", null, null, null);
                 return stringdata;
             }
-            return clcPinpadGetKeyPointer(hObj);
+            return Marshal.PtrToStringAnsi(clcPinpadGetKeyPointer(hObj));
         }
 
         public bool pinpadShowDone()
@@ -3787,7 +3812,7 @@ namespace ClcCs
                 socketcomm("clcGetMerchantInfo", merchantIndex.ToString(), null, null);
                 return stringdata;
             }
-            return clcGetMerchantInfo(hObj, merchantIndex, m_strBuffer);
+            return Marshal.PtrToStringAnsi(clcGetMerchantInfo(hObj, merchantIndex, m_strBuffer));
         }
 
         public string getRushApprovalTransIdString()
@@ -3797,7 +3822,7 @@ namespace ClcCs
                 socketcomm("clcGetRushApprovalTransIdString", null, null, null);
                 return stringdata;
             }
-            return clcGetRushApprovalTransIdString(hObj, m_strBuffer);
+            return Marshal.PtrToStringAnsi(clcGetRushApprovalTransIdString(hObj, m_strBuffer));
         }
 
         public string copyRushApprovalTransIdString()
@@ -3829,7 +3854,7 @@ namespace ClcCs
                 socketcomm("clcGetProcessorName", cardType.ToString(), null, null);
                 return stringdata;
             }
-            return clcGetProcessorName(hObj, cardType, m_strBuffer);
+            return Marshal.PtrToStringAnsi(clcGetProcessorName(hObj, cardType, m_strBuffer));
         }
 
         public bool realAuth(uint transId)
@@ -3965,7 +3990,7 @@ namespace ClcCs
                 socketcomm("clcGetServerInitErrorMessage", cardType.ToString(), null, null);
                 return stringdata;
             }
-            return clcGetServerInitErrorMessage(hObj);
+            return Marshal.PtrToStringAnsi(clcGetServerInitErrorMessage(hObj));
         }
 
         public bool getJournalInfo()
@@ -4029,7 +4054,7 @@ namespace ClcCs
             }
             // Copies the marshalled native string into a new managed string. It throws
             // NullReferenceException if the import returns null.
-            return new string(clcGetUnFinalizedTransIdString(hObj).ToCharArray());
+            return new string(Marshal.PtrToStringAnsi(clcGetUnFinalizedTransIdString(hObj)).ToCharArray());
         }
 
         public string getFinalizedTransIdString()
@@ -4039,7 +4064,7 @@ namespace ClcCs
                 socketcomm("clcGetFinalizedTransIdString", null, null, null);
                 return stringdata;
             }
-            return clcGetFinalizedTransIdString(hObj);
+            return Marshal.PtrToStringAnsi(clcGetFinalizedTransIdString(hObj));
         }
 
         public void setOperatorName(string operatorName)
@@ -4263,7 +4288,7 @@ namespace ClcCs
                 socketcomm("clcGetPosTraceNum", null, null, null);
                 return stringdata;
             }
-            return clcGetPosTraceNum(hObj);
+            return Marshal.PtrToStringAnsi(clcGetPosTraceNum(hObj));
         }
 
         public string getHolderName()
@@ -4273,7 +4298,7 @@ namespace ClcCs
                 socketcomm("clcGetHolderName", null, null, null);
                 return stringdata;
             }
-            return clcGetHolderName(hObj);
+            return Marshal.PtrToStringAnsi(clcGetHolderName(hObj));
         }
 
         public string resetTransData()
@@ -4283,7 +4308,7 @@ namespace ClcCs
                 socketcomm("clcResetTransData", null, null, null);
                 return stringdata;
             }
-            return clcResetTransData(hObj);
+            return Marshal.PtrToStringAnsi(clcResetTransData(hObj));
         }
 
         public string UISetIniField(string lpszKey, bool bValue)
@@ -4294,7 +4319,7 @@ namespace ClcCs
                 socketcomm("clcUISetIniField", lpszKey, bValue.ToString(), null);
                 return stringdata;
             }
-            return clcUISetIniField(hObj, lpszKey, bValue);
+            return Marshal.PtrToStringAnsi(clcUISetIniField(hObj, lpszKey, bValue));
         }
 
         public bool UIGetIniField(string lpszkey)
@@ -4326,7 +4351,7 @@ namespace ClcCs
                 socketcomm("clcGetAVSResultCode", null, null, null);
                 return stringdata;
             }
-            return clcGetAVSResultCode(hObj);
+            return Marshal.PtrToStringAnsi(clcGetAVSResultCode(hObj));
         }
 
         public int getPreviousBatchCardClassTypeCount(ushort CardClassType)
@@ -4348,7 +4373,7 @@ namespace ClcCs
                 socketcomm("clcSearchCard", CardNumber, null, null);
                 return stringdata;
             }
-            return clcSearchCard(hObj, CardNumber);
+            return Marshal.PtrToStringAnsi(clcSearchCard(hObj, CardNumber));
         }
 
         public string UISearchCard()
@@ -4358,7 +4383,7 @@ namespace ClcCs
                 socketcomm("clcUISearchCard", null, null, null);
                 return stringdata;
             }
-            return clcUISearchCard(hObj);
+            return Marshal.PtrToStringAnsi(clcUISearchCard(hObj));
         }
 
         public int getSecurityExpDays(string User)

@@ -178,7 +178,7 @@ namespace ClcCs
         /// </summary>
         void setBatchNum(UInt16 BatchCardType, UInt16 BatchNum);
         UInt16 getBatchNum();
-        void getLastBatchNumByCardType(UInt16 cardType, string batchID);
+        void getLastBatchNumByCardType(UInt16 cardType, ref string batchID);
         UInt16 getSeqNum();
         String getParam(string paramKey);
 

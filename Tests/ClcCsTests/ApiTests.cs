@@ -250,6 +250,9 @@ namespace ClcCsTests
             Assert.Equal(270, api.getBatchTotal(1));
             Assert.Equal(100, api.getPreviousBatchTotal(1));
             api.setBatchNum(2, 5);
+            string batchID = "";
+            api.getLastBatchNumByCardType(2, ref batchID);
+            Assert.Equal("5", batchID);
             Assert.True(api.BatchByCardTypeOnly(2));
             Assert.Equal(0, api.getBatchTotal(2));
             Assert.Equal(250, api.getPreviousBatchTotal(2));
@@ -499,8 +502,9 @@ namespace ClcCsTests
             psi.WorkingDirectory = dir;
             psi.UseShellExecute = false;
             bridge = Process.Start(psi);
-            TestShared.BridgePort.WaitUntilListening();
             Environment.CurrentDirectory = dir;
+
+            // the constructor connects as soon as the Bridge just started listens
 
             IClcApi api = new ClcApi("CLI0001", "SVR0001", false);
             Assert.Equal("CLI0001", api.getClientName());
@@ -517,6 +521,16 @@ namespace ClcCsTests
             Assert.False(api.voidTransaction(id + 1));
             Assert.Equal("Transaction not found", api.getErrText());
             Assert.Contains("|" + id + "|", File.ReadAllText(Path.Combine(dir, "clcapi.dat")));
+
+            // a reply longer than the 1024-byte receive buffer arrives whole, and the next one is its own
+            string note = new string('n', 1500);
+            api.sesSetValue("Note", note);
+            Assert.Equal(note, api.sesGetStringValue("Note"));
+            Assert.Equal("CLI0001", api.getClientName());
+            string batchID = "";
+            api.setBatchNum(2, 7);
+            api.getLastBatchNumByCardType(2, ref batchID);
+            Assert.Equal("7", batchID);
         }
     }
 }

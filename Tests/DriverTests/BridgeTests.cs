@@ -35,9 +35,8 @@ namespace DriverTests
         public void DriverCommandsRunThroughBridge()
         {
             File.WriteAllText(Path.Combine(f.Dir, "ClcCs.ini"), "[SetUp]\r\nIs64BitPlatform=YES\r\n");
-            string first = f.Run("is", "", null, DriverFolder.OutputDir);
-            Assert.Contains("ClcApi: Is64BitPlatform=True", first);
-            TestShared.BridgePort.WaitUntilListening();
+            // the first run starts Bridge and waits until it listens
+            Assert.Contains("ClcApi: Is64BitPlatform=True", Run("is"));
 
             string auth = Run("cm");
             string id = DriverFolder.Value(auth, "ID:");
@@ -55,9 +54,20 @@ namespace DriverTests
 
             Assert.Equal("True", DriverFolder.Value(Run("ca"), "OfflineFlag:"));
             Assert.Contains("Rush Approval status0:OK", Run("ra"));
-            Assert.Contains("Input string was not in a correct format.", Run("ra"));
+            Assert.DoesNotContain("Input string was not in a correct format.", Run("ra"));
             // the native path was not taken: its journal would be in the working folder
             Assert.False(File.Exists(Path.Combine(f.Dir, "clcapi.dat")));
+
+            // a reply longer than the 1024-byte receive buffer arrives whole, and the next one is its own
+            string note = new string('n', 1500);
+            Assert.Equal(note + "|CLI0001|7", f.WithApi(api =>
+            {
+                api.sesSetValue("Note", note);
+                string batchID = "";
+                api.setBatchNum(2, 7);
+                api.getLastBatchNumByCardType(2, ref batchID);
+                return api.sesGetStringValue("Note") + "|" + api.getClientName() + "|" + batchID;
+            }));
         }
     }
 

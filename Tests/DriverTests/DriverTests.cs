@@ -138,8 +138,8 @@ namespace DriverTests
             Assert.Matches("^\\d{6}$", approved);
             Assert.NotEqual(code, approved);
             Assert.DoesNotContain("status1", real);
-            // none pending: the empty list fails to parse, as the Driver's code says
-            Assert.Contains("Input string was not in a correct format.", f.Run("ra"));
+            // none pending: nothing is left to approve, and nothing fails to parse
+            Assert.DoesNotContain("Input string was not in a correct format.", f.Run("ra"));
         }
 
         [Fact]
@@ -252,6 +252,12 @@ namespace DriverTests
         {
             Assert.Contains("Set batch number : 123", f.Run("bn"));
             Assert.Equal(123, f.WithApi(api => api.getBatchNum()));
+            Assert.Equal("123", f.WithApi(api =>
+            {
+                string batchID = "";
+                api.getLastBatchNumByCardType(0, ref batchID);
+                return batchID;
+            }));
         }
 
         [Fact]
