@@ -1255,6 +1255,8 @@ namespace ClcCs
             m_bitBuffer.Append( param3 );
             m_bitBuffer.Append("|");
 
+            // Empties the reply first, so no getter parses the previous call's reply as its own.
+            stringdata = "";
             if( isBridgeOnline )
             {
                 try
@@ -1282,15 +1284,12 @@ namespace ClcCs
                 catch( SocketException e ) // socket connection lost
                 {
                     DebugLog("socketcomm: Exception=" + e );
-                    // Empties the reply, so no getter parses the previous call's reply as its own.
-                    stringdata = "";
                     return COMM_ERROR_SOCKETERR; 
                 }
             }
             else
             {
                 DebugLog("socketcomm: Bridge is down.  Please check!");
-                stringdata = "";
                 return COMM_ERROR_SOCKETERR;
             }
             return COMM_SUCCESS;

@@ -978,8 +978,9 @@ namespace ClcCs
             m_bitBuffer.Append(param3);
             m_bitBuffer.Append("|");
 
-            // When the bridge is offline nothing is sent, stringdata is emptied and
-            // COMM_ERROR_SOCKETERR is returned, so no getter parses an earlier reply.
+            // stringdata is emptied first, so a getter never parses an earlier reply. When the
+            // bridge is offline nothing is sent and COMM_ERROR_SOCKETERR is returned.
+            stringdata = "";
             if (isBridgeOnline)
             {
                 try
@@ -1007,9 +1008,6 @@ namespace ClcCs
                 catch (SocketException ex)
                 {
                     Console.WriteLine("socketcomm: Exception=" + ex.ToString());
-                    // stringdata is emptied, so a caller that parses it does not read the reply to
-                    // an earlier request.
-                    stringdata = "";
                     return COMM_ERROR_SOCKETERR;
                 }
 
@@ -1017,7 +1015,6 @@ namespace ClcCs
             else
             {
                 Console.WriteLine("Bridge is down,please check!");
-                stringdata = "";
                 return COMM_ERROR_SOCKETERR;
             }
             return COMM_SUCCESS;
