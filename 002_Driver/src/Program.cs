@@ -510,9 +510,7 @@ namespace Driver
             uint uTransId = 0;
             for (int i = 0; i < listLength; i++)
             {
-                String transIDI = "";
-                uTransId = 0;
-                transIDI = (String)TransIdList.GetValue(i);
+                String transIDI = TransIdList[i];
                 // A token that does not parse throws and stops the loop, so the IDs after it are
                 // not approved.
                 uTransId = UInt32.Parse(transIDI);
@@ -545,8 +543,7 @@ namespace Driver
             // a message and sends nothing.
             if (transIdIndex >= 0 && transIdIndex < TransIdList.Length )
             {
-                String transIDI = "";
-                transIDI = (String)TransIdList.GetValue(transIdIndex);
+                String transIDI = TransIdList[transIdIndex];
                 uTransId = UInt32.Parse(transIDI);
             }
             else
