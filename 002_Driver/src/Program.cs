@@ -711,7 +711,7 @@ namespace Driver
         static void Main(string[] args)
         {
 
-            Program loyaltyTestObj = new Program();
+            Program program = new Program();
             // Any exception from the library or from parsing console input ends up here and only
             // its message is printed; the process still exits normally.
             try
@@ -733,7 +733,7 @@ namespace Driver
                         // the second the operation, so "gsx" runs the same check as "gs".
                         string cCmd = s.Substring(0, 1);
                         string cSubCmd = s.Substring(1, 1);
-                        loyaltyTestObj.runTestDriver(cCmd, cSubCmd);
+                        program.runTestDriver(cCmd, cSubCmd);
                     }
 
                 }
