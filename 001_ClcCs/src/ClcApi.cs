@@ -3897,9 +3897,9 @@ namespace ClcCs
 			int nLen = clcCopyRushApprovalTransIdString( hObj, null );
 			if ( nLen > 0 )
 			{
-				StringBuilder sbMaskPAN = new StringBuilder( nLen );
-				clcCopyRushApprovalTransIdString(hObj,sbMaskPAN);
-				return sbMaskPAN.ToString();
+				StringBuilder transIdString = new StringBuilder( nLen );
+				clcCopyRushApprovalTransIdString(hObj,transIdString);
+				return transIdString.ToString();
 			}else
 			{
 				return "";
