@@ -1268,17 +1268,17 @@ namespace ClcCs
                     Array.Clear(data, 0, data.Length);
                     // Receives until the NUL byte that ends each reply, so a reply longer than the
                     // buffer or split into several segments is read whole.
-                    int recv2 = 0;
+                    int recv = 0;
                     do
                     {
-                        if( recv2 == data.Length )
+                        if( recv == data.Length )
                             Array.Resize( ref data, data.Length * 2 );
-                        int recvPart = m_Socket.Receive( data, recv2, data.Length - recv2, SocketFlags.None );
+                        int recvPart = m_Socket.Receive( data, recv, data.Length - recv, SocketFlags.None );
                         if( recvPart == 0 )
                             throw new SocketException( (int)SocketError.ConnectionReset );
-                        recv2 += recvPart;
-                    } while( data[recv2 - 1] != 0 );
-                    stringdata  = CleanInvalidXmlChars(Encoding.ASCII.GetString(data, 0, recv2));
+                        recv += recvPart;
+                    } while( data[recv - 1] != 0 );
+                    stringdata  = CleanInvalidXmlChars(Encoding.ASCII.GetString(data, 0, recv));
                     DebugLog("socketcomm: data received, length=" + stringdata.Length);
                 }
                 catch( SocketException e ) // socket connection lost
