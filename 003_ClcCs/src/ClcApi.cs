@@ -1461,8 +1461,7 @@ namespace ClcCs
         {
             if (is64bit)
             {
-                // Concatenation with "" gives the same decimal text as ToString.
-                socketcomm("clcSetInvoiceId", "" + invoiceId, null, null);
+                socketcomm("clcSetInvoiceId", invoiceId.ToString(), null, null);
             }
             else
             {
