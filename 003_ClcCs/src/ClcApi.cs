@@ -4044,9 +4044,7 @@ namespace ClcCs
             if (is64bit)
             {
                 socketcomm("clcGetUnFinalizedTransIdString", null, null, null);
-                // Returns a fresh string copied from the reply, so later replies overwriting
-                // stringdata cannot change what the caller holds.
-                return new string(stringdata.ToCharArray());
+                return stringdata;
             }
             // Copies the marshalled native string into a new managed string. It throws
             // NullReferenceException if the import returns null.
