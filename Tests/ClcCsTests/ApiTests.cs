@@ -9,7 +9,7 @@ using Xunit;
 namespace ClcCsTests
 {
     /// <summary>
-    /// Each test runs 003's ClcApi through IClcApi in a fresh working folder, where the payment-library
+    /// Each test runs ClcCs.Com's ClcApi through IClcApi in a fresh working folder, where the payment-library
     /// stand-in keeps its journal, balances and stored cards.
     /// </summary>
     public abstract class FreshFolder : IDisposable

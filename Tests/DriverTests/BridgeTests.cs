@@ -71,7 +71,7 @@ namespace DriverTests
         }
     }
 
-    /// <summary>001's members that 003 does not have, through 001's ClcApi as Driver uses it.</summary>
+    /// <summary>The members of ClcCs that ClcCs.Com does not have, through its ClcApi as Driver uses it.</summary>
     public class ExtrasTests
     {
         private readonly DriverFolder f = new DriverFolder();

@@ -53,7 +53,7 @@ namespace DriverTests
             return m.Groups[1].Value;
         }
 
-        /// <summary>Runs an in-process ClcApi (001's, the one Driver uses) in this folder.</summary>
+        /// <summary>Runs an in-process ClcApi (ClcCs's, the one Driver uses) in this folder.</summary>
         public T WithApi<T>(Func<ClcCs.ClcApi, T> use)
         {
             string old = Environment.CurrentDirectory;

@@ -4,7 +4,7 @@ using ClcCs;
 namespace Example
 {
     /// <summary>
-    /// Runs one sale through 003's ClcApi, used as IClcApi: mono Example.exe ACCOUNT AMOUNT (in cents).
+    /// Runs one sale through ClcCs.Com's ClcApi, used as IClcApi: mono Example.exe ACCOUNT AMOUNT (in cents).
     /// </summary>
     class Program
     {
